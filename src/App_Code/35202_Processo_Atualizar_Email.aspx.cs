@@ -89,6 +89,7 @@ public class Processo_Atualizar_Email : GeneralDataProcess, System.Web.SessionSt
 		
 			
 		base.OnInit(e);
+		ExecutePreDefProcess();
 	}
 	
 	public override void ShowFormulas()

@@ -145,6 +145,7 @@ public class Processo_Enviar_Supervisao_Para_Coordenacao : GeneralDataProcess, S
 		
 			
 		base.OnInit(e);
+		ExecutePreDefProcess();
 	}
 	
 	public override void ShowFormulas()

@@ -117,6 +117,7 @@ public class Processo_Coo_Distrito : GeneralDataProcess, System.Web.SessionState
 		
 			
 		base.OnInit(e);
+		ExecutePreDefProcess();
 	}
 	
 	public override void ShowFormulas()

@@ -108,6 +108,7 @@ public class Processo_Alterar_Celula : GeneralDataProcess, IRequiresSessionState
         if (String.IsNullOrEmpty(ParamCelula)) ParamCelula = "0";
         
 		base.OnInit(e);
+		ExecutePreDefProcess();
     }
 
 	#endregion

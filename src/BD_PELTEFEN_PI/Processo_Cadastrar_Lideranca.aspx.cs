@@ -132,6 +132,7 @@ public class Processo_Cadastrar_Lideranca : GeneralDataProcess, IRequiresSession
         if (String.IsNullOrEmpty(ParamTurma)) ParamTurma = "0";
         
 		base.OnInit(e);
+		ExecutePreDefProcess();
     }
 
 	#endregion

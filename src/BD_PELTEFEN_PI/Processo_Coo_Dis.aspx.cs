@@ -100,6 +100,7 @@ public class Processo_Coo_Dis : GeneralDataProcess, IRequiresSessionState
         if (String.IsNullOrEmpty(ParamCooNew)) ParamCooNew = "0";
         
 		base.OnInit(e);
+		ExecutePreDefProcess();
     }
 
 	#endregion

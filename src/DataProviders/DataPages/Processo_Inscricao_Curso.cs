@@ -114,6 +114,7 @@ namespace PROJETO.DataPages
 			if (String.IsNullOrEmpty(ParamFormaPagamento)) ParamFormaPagamento = "";
 
             base.OnInit(e);
+            ExecutePreDefProcess();
         }
 
 

@@ -7,6 +7,7 @@ using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
+using PROJETO.DataProviders;
 ///
 ///Lógica de controle para Processo_Inserir_Distrito.aspx.
 ///

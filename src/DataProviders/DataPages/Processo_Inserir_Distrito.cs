@@ -61,6 +61,7 @@ namespace PROJETO.DataPages
 			if (String.IsNullOrEmpty(ParamIdIgreja)) ParamIdIgreja = "0";
 
             base.OnInit(e);
+            ExecutePreDefProcess();
         }
 
 

@@ -63,6 +63,7 @@ namespace PROJETO.DataPages
 		    catch{}
             if(String.IsNullOrEmpty(ParamNome)) ParamNome = "";
             base.OnInit(e);
+            ExecutePreDefProcess();
 		}
 
 

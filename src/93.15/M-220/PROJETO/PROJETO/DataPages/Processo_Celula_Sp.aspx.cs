@@ -113,6 +113,7 @@ namespace PROJETO.DataPages
             if(String.IsNullOrEmpty(ParamCelNew)) ParamCelNew = "0";
 
             base.OnInit(e);
+            ExecutePreDefProcess();
 		}
 
         public override void ShowFormulas()

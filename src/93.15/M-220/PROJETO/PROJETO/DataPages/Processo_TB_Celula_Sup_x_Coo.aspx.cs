@@ -98,6 +98,7 @@ namespace PROJETO.DataPages
             if(String.IsNullOrEmpty(ParamSupNew)) ParamSupNew = "0";
 
             base.OnInit(e);
+            ExecutePreDefProcess();
 		}
 
         public override void ShowFormulas()
