@@ -1,6 +1,6 @@
 <%@ Page Language="C#" Inherits="PROJETO.DataPages.Processo_Alterar_Celula" %>
 <!DOCTYPE html>
 <html>
-<head><title>Processo_Alterar_Celula</title></head>
+<head><meta charset="utf-8" /><title>Processo_Alterar_Celula</title></head>
 <body><form id="Form1" runat="server"></form></body>
 </html>

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" Inherits="PROJETO.DataPages.Processo_Atualizar_Email" %>
 <!DOCTYPE html>
 <html>
-<head><title>Processo_Atualizar_Email</title></head>
+<head><meta charset="utf-8" /><title>Processo_Atualizar_Email</title></head>
 <body><form id="Form1" runat="server"></form></body>
 </html>

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" Inherits="PROJETO.DataPages.Processo_Coo_Dis" %>
 <!DOCTYPE html>
 <html>
-<head><title>Processo_Coo_Dis</title></head>
+<head><meta charset="utf-8" /><title>Processo_Coo_Dis</title></head>
 <body><form id="Form1" runat="server"></form></body>
 </html>

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" Inherits="PROJETO.DataPages.Processo_Coo_Distrito" %>
 <!DOCTYPE html>
 <html>
-<head><title>Processo_Coo_Distrito</title></head>
+<head><meta charset="utf-8" /><title>Processo_Coo_Distrito</title></head>
 <body><form id="Form1" runat="server"></form></body>
 </html>

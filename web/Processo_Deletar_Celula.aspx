@@ -2,7 +2,7 @@
 <%@ Register TagPrefix="telerik" Namespace="Telerik.Web.UI" Assembly="Telerik.Web.UI" %>
 <!DOCTYPE html>
 <html>
-<head><title>Processo_Deletar_Celula</title></head>
+<head><meta charset="utf-8" /><title>Processo_Deletar_Celula</title></head>
 <body>
 <form id="Form1" runat="server">
 <telerik:RadLabel ID="Label1" runat="server" Text="Deseja excluir esta célula?" />

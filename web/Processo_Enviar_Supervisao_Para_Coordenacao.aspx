@@ -1,6 +1,6 @@
 <%@ Page Language="C#" Inherits="PROJETO.DataPages.Processo_Enviar_Supervisao_Para_Coordenacao" %>
 <!DOCTYPE html>
 <html>
-<head><title>Processo_Enviar_Supervisao_Para_Coordenacao</title></head>
+<head><meta charset="utf-8" /><title>Processo_Enviar_Supervisao_Para_Coordenacao</title></head>
 <body><form id="Form1" runat="server"></form></body>
 </html>
