@@ -14,11 +14,29 @@ namespace PROJETO.DataProviders
         {
             base.Validate(Item);
             decimal Valor;
-            if (!decimal.TryParse(Text("ParamValorPagamento"), NumberStyles.Number, CultureInfo.InvariantCulture, out Valor))
+            if (!ParseValor(out Valor))
                 Item.Errors.Add("ParamValorPagamento", "ParamValorPagamento: valor inválido.");
-            DateTime Data;
-            if (Text("ParamDataPagamento") != "" && !DateTime.TryParse(Text("ParamDataPagamento"), CultureInfo.InvariantCulture, DateTimeStyles.None, out Data))
+            DateTime? Data;
+            if (!ParseData(out Data))
                 Item.Errors.Add("ParamDataPagamento", "ParamDataPagamento: data inválida.");
+        }
+
+        private bool ParseValor(out decimal Valor)
+        {
+            return decimal.TryParse(Text("ParamValorPagamento"), NumberStyles.Number, CultureInfo.InvariantCulture, out Valor);
+        }
+
+        ///
+        ///ParamDataPagamento vazio é uma data nula.
+        ///
+        private bool ParseData(out DateTime? Data)
+        {
+            Data = null;
+            if (Text("ParamDataPagamento") == "") return true;
+            DateTime Value;
+            bool Parsed = DateTime.TryParse(Text("ParamDataPagamento"), CultureInfo.InvariantCulture, DateTimeStyles.None, out Value);
+            Data = Value;
+            return Parsed;
         }
 
         protected override void Execute()
@@ -29,9 +47,12 @@ namespace PROJETO.DataProviders
                 {
                     if (Provider("AUX_cursosConcluidos").Select(Values("rol", Membro["rol"], "curso", Turma["curso"])).Count > 0)
                         throw new Exception("O membro já concluiu este curso.");
+                    decimal Valor;
+                    DateTime? Data;
+                    ParseValor(out Valor);
+                    ParseData(out Data);
                     Provider("AUX_inscritosCursos").Insert(Values("turma", Turma["id"], "curso", Turma["curso"], "rol", Membro["rol"], "nome", Membro["nome"],
-                        "status", Text("ParamStatus"), "valorPagamento", decimal.Parse(Text("ParamValorPagamento"), NumberStyles.Number, CultureInfo.InvariantCulture),
-                        "dataPagamento", Text("ParamDataPagamento") == "" ? (object)null : DateTime.Parse(Text("ParamDataPagamento"), CultureInfo.InvariantCulture), "formaPagamento", Text("ParamFormaPagamento")));
+                        "status", Text("ParamStatus"), "valorPagamento", Valor, "dataPagamento", Data, "formaPagamento", Text("ParamFormaPagamento")));
                 }
             }
         }
