@@ -220,7 +220,8 @@ public class Processo_Deletar_Celula : GeneralDataProcess, System.Web.SessionSta
 	protected void ___Button1_OnClick(Object sender, EventArgs e)
 	{
 		bool __Error1=true;
-		try { ExecutePreDefProcess();}
+		// ExecutePreDefProcess shows its errors in ErrorLabel and throws none
+		try { ExecutePreDefProcess(); __Error1=ErrorLabel.Text=="";}
 		catch (Exception ex)
 		{
 			__Error1=false;
@@ -231,6 +232,7 @@ public class Processo_Deletar_Celula : GeneralDataProcess, System.Web.SessionSta
 			
 		
 		bool __Error2=true;
+		if (__Error1)
 		try 
 	{ 
 		ClientScript.RegisterStartupScript(GetType(), "RefreshCallerPage", "<script>try { GetRadWindow().Caller.Refresh(); } catch (e) {}</script>");
@@ -245,6 +247,7 @@ public class Processo_Deletar_Celula : GeneralDataProcess, System.Web.SessionSta
 			
 		
 		bool __Error3=true;
+		if (__Error1)
 		try 
 	{ 
 		ClientScript.RegisterStartupScript(GetType(), "CloseWindow", "<script>try { GetRadWindow().close();} catch (e) {}</script>");

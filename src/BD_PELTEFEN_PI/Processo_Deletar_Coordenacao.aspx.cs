@@ -204,6 +204,8 @@ public class Processo_Deletar_Coordenacao : GeneralDataProcess, IRequiresSession
 			{
 				//  Execute the process ExecutePreDefProcess
 				ExecutePreDefProcess();
+				// ExecutePreDefProcess shows its errors in ErrorLabel and throws none
+				_ExecutePreDefProcessSuccess = ErrorLabel.Text == "";
 			}
 			catch(Exception Exc)
 			{
@@ -216,6 +218,7 @@ public class Processo_Deletar_Coordenacao : GeneralDataProcess, IRequiresSession
 		
 			bool _RegisterStartupScriptSuccess = true;
 			// Register Refresh Caller Page Client Script Block
+			if (_ExecutePreDefProcessSuccess)
 			try
 			{
 				Page.ClientScript.RegisterStartupScript(GetType(), "RefreshCallerPage", "<script>try { GetRadWindow().Caller.Refresh(); } catch (e) {}</script>");
@@ -231,6 +234,7 @@ public class Processo_Deletar_Coordenacao : GeneralDataProcess, IRequiresSession
 		
 			bool _RegisterCloseScriptSuccess = true;
 			// Register CloseWindow Client Script Block
+			if (_ExecutePreDefProcessSuccess)
 			try
 			{
 				Page.ClientScript.RegisterStartupScript(GetType(), "CloseWindow", "<script>try { GetRadWindow().close();} catch (e) {}</script>");

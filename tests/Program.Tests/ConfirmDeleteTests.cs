@@ -4,6 +4,8 @@ namespace Program.Tests
 {
     public class ConfirmDeleteTests
     {
+        const string CloseWindow = "<script>try { GetRadWindow().close();} catch (e) {}</script>";
+
         [Fact]
         public void DeletarLideranca_ShowsFuncaoAndNome_AndDeletesOnlyWhenConfirmed()
         {
@@ -13,7 +15,7 @@ namespace Program.Tests
             Assert.Contains("<span id=\"Label2\">Lider - Ana</span>", Site.Get(Page));
             Assert.Equal(2, Site.Rows(Site.Welvilix, "SELECT id FROM lideranca").Count);
 
-            Site.Confirm(Page);
+            Assert.Contains(CloseWindow, Site.Confirm(Page));
             Assert.Equal(new[] { "4" }, Site.Rows(Site.Welvilix, "SELECT id FROM lideranca"));
         }
 
@@ -39,6 +41,21 @@ namespace Program.Tests
             Site.Confirm("Processo_Deletar_Celula.aspx?ParamCelula=7&ParamDistrito=1&ParamCoordencao=2&ParamSupervisao=3");
 
             Assert.Equal(new[] { "8" }, Site.Rows(Site.Welvilix, "SELECT id FROM celulas"));
+        }
+
+        // A confirmation whose process fails keeps the window open on the error and leaves the caller as it is.
+        [Theory]
+        [InlineData("Processo_Deletar_Lideranca.aspx?ParamIDLideranca=x", "ParamIDLideranca")]
+        [InlineData("Processo_Deletar_Supervisao.aspx?ParamSupervisao=x&ParamDistrito=1&ParamCoordencao=2", "ParamSupervisao")]
+        [InlineData("Processo_Deletar_Celula.aspx?ParamCelula=x&ParamDistrito=1&ParamCoordencao=2&ParamSupervisao=3", "ParamCelula")]
+        [InlineData("Processo_Deletar_Coordenacao.aspx?ParamCoodernacao=x&ParamDistrito=1", "ParamCoodernacao")]
+        public void FailedDelete_ShowsTheError_AndNeitherClosesNorRefreshes(string Page, string Alias)
+        {
+            string Response = Site.Confirm(Page);
+
+            Assert.Contains(Alias + ": número inválido.", Response);
+            Assert.DoesNotContain(CloseWindow, Response);
+            Assert.DoesNotContain("GetRadWindow().Caller.Refresh()", Response);
         }
     }
 }

@@ -204,6 +204,8 @@ namespace PROJETO.DataPages
             
 			try {
 				ExecutePreDefProcess();
+				// ExecutePreDefProcess shows its errors in ErrorLabel and throws none
+				successButton1 = ErrorLabel.Text == "";
 			}
 			catch (Exception ex) {
 				successButton1 = false;
@@ -219,6 +221,7 @@ namespace PROJETO.DataPages
             
 			bool successRegisterStartupScript1 = true;
             
+			if (successButton1)
 			try {
 				Page.ClientScript.RegisterStartupScript(GetType(), "RefreshCallerPage", "<script>try { GetRadWindow().Caller.Refresh(); } catch (e) {}</script>");
 			}
@@ -236,6 +239,7 @@ namespace PROJETO.DataPages
             
 			bool successRegisterStartupScript2 = true;
             
+			if (successButton1)
 			try {
 				Page.ClientScript.RegisterStartupScript(GetType(), "CloseWindow", "<script>try { GetRadWindow().close();} catch (e) {}</script>");
 			}

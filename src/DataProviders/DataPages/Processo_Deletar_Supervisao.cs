@@ -216,6 +216,8 @@ namespace PROJETO.DataPages
             
 			try {
 				ExecutePreDefProcess();
+				// ExecutePreDefProcess shows its errors in ErrorLabel and throws none
+				successButton1 = ErrorLabel.Text == "";
 			}
 			catch (Exception ex) {
 				successButton1 = false;
@@ -231,6 +233,7 @@ namespace PROJETO.DataPages
             
 			bool successRegisterStartupScript1 = true;
             
+			if (successButton1)
 			try {
 				Page.ClientScript.RegisterStartupScript(GetType(), "RefreshCallerPage", "<script>try { GetRadWindow().Caller.Refresh(); } catch (e) {}</script>");
 			}
@@ -248,6 +251,7 @@ namespace PROJETO.DataPages
             
 			bool successRegisterStartupScript2 = true;
             
+			if (successButton1)
 			try {
 				Page.ClientScript.RegisterStartupScript(GetType(), "CloseWindow", "<script>try { GetRadWindow().close();} catch (e) {}</script>");
 			}
