@@ -219,42 +219,42 @@ public class Processo_Deletar_Celula : GeneralDataProcess, System.Web.SessionSta
                 
 	protected void ___Button1_OnClick(Object sender, EventArgs e)
 	{
-		bool __Error1=true;
+		bool __Success1=true;
 		// ExecutePreDefProcess shows its errors in ErrorLabel and throws none
-		try { ExecutePreDefProcess(); __Error1=ErrorLabel.Text=="";}
+		try { ExecutePreDefProcess(); __Success1=ErrorLabel.Text=="";}
 		catch (Exception ex)
 		{
-			__Error1=false;
+			__Success1=false;
 			NameValueCollection __e = new NameValueCollection();
 			__e.Add("Error",ex.Message);
 			ShowErrors(__e);
 		}
 			
 		
-		bool __Error2=true;
-		if (__Error1)
+		bool __Success2=true;
+		if (__Success1)
 		try 
 	{ 
 		ClientScript.RegisterStartupScript(GetType(), "RefreshCallerPage", "<script>try { GetRadWindow().Caller.Refresh(); } catch (e) {}</script>");
 	}
 		catch (Exception ex)
 		{
-			__Error2=false;
+			__Success2=false;
 			NameValueCollection __e = new NameValueCollection();
 			__e.Add("Error",ex.Message);
 			ShowErrors(__e);
 		}
 			
 		
-		bool __Error3=true;
-		if (__Error1)
+		bool __Success3=true;
+		if (__Success1)
 		try 
 	{ 
 		ClientScript.RegisterStartupScript(GetType(), "CloseWindow", "<script>try { GetRadWindow().close();} catch (e) {}</script>");
 	}
 		catch (Exception ex)
 		{
-			__Error3=false;
+			__Success3=false;
 			NameValueCollection __e = new NameValueCollection();
 			__e.Add("Error",ex.Message);
 			ShowErrors(__e);
