@@ -154,11 +154,11 @@ namespace PROJETO.DataPages
 			{
 				GetScreenFieldsValues();
 
-				GeneralDataProviderItem Errors = new GeneralDataProviderItem();
+				GeneralDataProviderItem Item = new GeneralDataProviderItem();
 
-				PageProvider.Validate(Errors);
+				PageProvider.Validate(Item);
 
-				if (Errors.Errors.Count == 0)
+				if (Item.Errors.Count == 0)
 				{
 					if (ErrorLabel != null) ErrorLabel.Text = "";
 
@@ -167,7 +167,7 @@ namespace PROJETO.DataPages
 					OnProcessSucceeded();
 				}
 				else
-					ShowErrors(Errors.Errors);
+					ShowErrors(Item.Errors);
 			}
 			catch(Exception e)
 			{
